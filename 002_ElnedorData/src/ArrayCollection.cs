@@ -11,13 +11,13 @@ namespace Elnedor.Data
 	{
 
 		// Create some default objects to null pointers
-		public static CityElement NoCity = null;
+		public static CityElement NoCity = new CityElement();
 		/// <summary>
-		/// Lookups return these on a miss, so callers always receive null for an unknown country or
-		/// time zone.
+		/// Lookups return these on a miss, so callers receive an empty element (id 0, null names)
+		/// for an unknown country or time zone.
 		/// </summary>
-		public static CountryElement NoCountry = null;
-		public static TimeZoneElement NoTimeZone = null;
+		public static CountryElement NoCountry = new CountryElement();
+		public static TimeZoneElement NoTimeZone = new TimeZoneElement();
 
 		// some global variable
 		static private Boolean _dataLoadded = false;
@@ -98,7 +98,7 @@ namespace Elnedor.Data
 		}
 
 		/// <summary>
-		/// Linear scan on _id; the first match wins when ids repeat. A miss returns null.
+		/// Linear scan on _id; the first match wins when ids repeat. A miss returns NoCity.
 		/// </summary>
 		public static CityElement FindCity(int index)
 		{

@@ -2,14 +2,6 @@ using System;
 
 namespace Elnedor.Data
 {
-	public enum CollectionType
-	{
-		CityData,
-		StateData,
-		CountryData,
-		TimeZoneData
-	}
-
 	/// <summary>
 	/// Reports which collection was loaded and how long it took.
 	/// </summary>

@@ -10,12 +10,6 @@ namespace Elnedor.Data
     public enum DriveSideType { Unknown, Left, Right }
 
 
-    /// <summary>
-    /// Only two modes exist; no seconds format is defined.
-    /// </summary>
-    public enum TimeFormat { SHORT_AMPM, SHORT_24 };
-
-
     public enum WeatherDataProvider { Unknown, CapeScience, TheWeatherChannel, CustomWeather, BbcWeather};
 
 
