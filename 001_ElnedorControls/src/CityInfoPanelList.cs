@@ -75,7 +75,7 @@ namespace Elnedor.Controls
 			// without filling a panel.
 			for (int i = 0; i < OldPanelCount; ++i)
 			{
-				City city = (City)(_CityGroup[i2++]);
+				City city = _CityGroup.GetUnorderedCityFromIndex(i2++);
 				if (_CityGroup.IsHomeCity(city) && !_ShowHome)
 					--i;
 				else
@@ -86,7 +86,7 @@ namespace Elnedor.Controls
 			//
 			while (i2 < CityCount)
 			{
-				City city = (City)(_CityGroup[i2++]);
+				City city = _CityGroup.GetUnorderedCityFromIndex(i2++);
 				if (_CityGroup.IsHomeCity(city) && !_ShowHome)
 					continue;
 				

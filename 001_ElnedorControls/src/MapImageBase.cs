@@ -264,13 +264,15 @@ namespace Elnedor.Controls
 			SolidBrush CityBrush = new SolidBrush(this._CityColour);
 			SolidBrush SelectBrush = new SolidBrush(this._SelectedCityColour);
 
-			int index = 0;
+			int index = 1;
 			foreach (City city in _CityGroup)
 			{
-				// SelectedCities holds indexes into the CityGroup's enumeration order, not city
-				// identities. A null array means nothing is selected.
+				// SelectedCities holds CityGrid rows, not city identities: the home city is row 0
+				// and the others follow in the CityGroup's enumeration order. A null array means
+				// nothing is selected.
+				int row = _CityGroup.IsHomeCity(city) ? 0 : index++;
 				if (SelectedCities != null && 
-					Array.IndexOf(SelectedCities, index, 0, SelectedCities.Length) >= 0)
+					Array.IndexOf(SelectedCities, row, 0, SelectedCities.Length) >= 0)
 				{
 					DrawCity(city, false, DrawSurface, SelectBrush, outline);
 				}
@@ -278,7 +280,6 @@ namespace Elnedor.Controls
 				{
 					DrawCity(city, false, DrawSurface, CityBrush, outline);
 				}
-				index++;
 			}
 			
 			// The home city is drawn last so its dot sits on top of any city dot at the same
