@@ -138,7 +138,7 @@ namespace Elnedor.NET
          int mapHeight = this.pageMap.ClientSize.Height - Settings.GridHeight - STATUSBAR_HEIGHT - SPLITTERBAR_HEIGHT;
 
          //Create larger map control
-         Stream imgStream = EVNEBEX.Utility.AssemblyResources.GetResourceStream("Elnedor.NET.Resources.BigMap.jpg");
+         Stream imgStream = AAD.Utility.AssemblyResources.GetResourceStream("Elnedor.NET.Resources.BigMap.jpg");
          m_mapCtrl = new SizeableMapControl(imgStream);
          // Image regeneration is turned off while several properties are set, then turned back on,
          // so the map image is rebuilt once rather than after every property change.
@@ -851,6 +851,8 @@ namespace Elnedor.NET
          m_mapCtrl.Invalidate();
          m_cityGrid.RebuildList();
          m_cityPlannerGrid.RebuildList();
+         // The rebuilt grid has no selection, so the map's highlight is cleared to match.
+         SelectCities();
          // When no home city is set, the group box title stays unchanged.
          if (Settings.Cities.HomeCity != null)
          {
@@ -967,7 +969,7 @@ namespace Elnedor.NET
 
       private void SwitchDistanceUnits(Distance.Units NewUnits)
       {
-         menuUnitsKM.Checked = (NewUnits==Distance.Units.Kilometres);
+         menuUnitsKM.Checked = (NewUnits==Distance.Units.Kilometers);
          menuUnitsMiles.Checked = (NewUnits==Distance.Units.Miles);
          menuUnitsNM.Checked = (NewUnits==Distance.Units.NauticalMiles);
 
@@ -982,7 +984,7 @@ namespace Elnedor.NET
       }
       private void menuUnitsKM_Click(object sender, System.EventArgs e)
       {
-         SwitchDistanceUnits(Distance.Units.Kilometres);	
+         SwitchDistanceUnits(Distance.Units.Kilometers);	
       }
 
       private void menuUnitsMiles_Click(object sender, System.EventArgs e)
@@ -998,8 +1000,8 @@ namespace Elnedor.NET
 
       private void SwitchTimeFormat(TimeFormat newTimeFormat)
       {
-         menuTimeAPPM.Checked = (newTimeFormat == TimeFormat.AMPM);
-         menuTime24.Checked = (newTimeFormat == TimeFormat.TwentyFourHour);
+         menuTimeAPPM.Checked = (newTimeFormat == TimeFormat.SHORT_AMPM);
+         menuTime24.Checked = (newTimeFormat == TimeFormat.SHORT_24);
          if (newTimeFormat == Settings.MainDisplayTimeFormat) 
          {
             return;
@@ -1013,12 +1015,12 @@ namespace Elnedor.NET
       }
       private void menuTimeAPPM_Click(object sender, System.EventArgs e)
       {
-         SwitchTimeFormat(TimeFormat.AMPM);	
+         SwitchTimeFormat(TimeFormat.SHORT_AMPM);	
       }
 
       private void menuTime24_Click(object sender, System.EventArgs e)
       {
-         SwitchTimeFormat(TimeFormat.TwentyFourHour);	
+         SwitchTimeFormat(TimeFormat.SHORT_24);	
       }
       #endregion
 
@@ -1042,9 +1044,9 @@ namespace Elnedor.NET
             strDist =  string.Format(", Dist: {0}",homeDist.ToString(Settings.Units));
          }
          // The coordinate values are formatted to whole numbers with thousands grouping.
-         string strCoord = string.Format("Long: {0} W, Lat: {1} N{2}",
-            mousePos.Longitude.ToString("#,0"),
-            mousePos.Latitude.ToString("#,0"),
+         string strCoord = string.Format("Long: {0} {1}, Lat: {2} {3}{4}",
+            Math.Abs(mousePos.Longitude).ToString("#,0"), mousePos.Longitude < 0 ? "W" : "E",
+            Math.Abs(mousePos.Latitude).ToString("#,0"), mousePos.Latitude < 0 ? "S" : "N",
             strDist);
          this.m_mapStatusBar.Text = strCoord;
 
