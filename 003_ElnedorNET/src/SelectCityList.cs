@@ -36,14 +36,7 @@ namespace Elnedor.NET
 
       public int SelectID
       {
-         get
-         {
-            if (m_cityList.SelectedItems.Count != 1)
-            {
-               return -1;
-            }
-            return (int)m_cityList.SelectedItems[0].Tag;
-         }
+         get { return GetSelectedTag(m_cityList); }
       }
 
       #region Dialog Layout
@@ -64,6 +57,18 @@ namespace Elnedor.NET
          }
          list.DoubleClick += new EventHandler(List_DoubleClick);
          return list;
+      }
+
+      /// <summary>
+      /// The Tag of the chosen row, or -1 when no row is chosen.
+      /// </summary>
+      internal static int GetSelectedTag(ListView list)
+      {
+         if (list.SelectedItems.Count != 1)
+         {
+            return -1;
+         }
+         return (int)list.SelectedItems[0].Tag;
       }
 
       private static void List_DoubleClick(object sender, EventArgs e)

@@ -30,14 +30,7 @@ namespace Elnedor.NET
 
       public int SelectID
       {
-         get
-         {
-            if (m_cityList.SelectedItems.Count != 1)
-            {
-               return -1;
-            }
-            return (int)m_cityList.SelectedItems[0].Tag;
-         }
+         get { return SelectCityList.GetSelectedTag(m_cityList); }
       }
    }
 }
