@@ -57,6 +57,10 @@ namespace Elnedor.Tests
 			DataSetCollection.SaveAllSettings();
 			string saved = Path.Combine(AssemblyResources.GetAssemblyLocation(), "settings.csv");
 			Assert.Contains("test_value,34", File.ReadAllText(saved));
+			DataSetCollection.UpdateSetting("test_text", "a,b");
+			Assert.Equal("a,b", DataSetCollection.GetSetting("test_text"));
+			DataSetCollection.UpdateSetting("test_text", "c,d");
+			Assert.Equal("c,d", DataSetCollection.GetSetting("test_text"));
 
 			// Read back from the saved file, both by a single lookup and by a full load.
 			DataSetCollection.ResetAllData();
@@ -75,11 +79,25 @@ namespace Elnedor.Tests
 		{
 			CollectionType loaded = CollectionType.Settings;
 			ManualResetEvent done = new ManualResetEvent(false);
-			DataSetCollection.AsyncLoadAllCities(delegate(object sender, CollectionEventArgs e) { loaded = e.Type; done.Set(); });
+			CollectionEventHandler handler = delegate(object sender, CollectionEventArgs e) { loaded = e.Type; done.Set(); };
+			DataSetCollection.AsyncLoadAllCities(handler);
+			// Asked again, or at once, while the thread is still reading: no second load starts.
+			DataSetCollection.AsyncLoadAllCities(handler);
+			Assert.True(DataSetCollection.LoadAllCities() == null || done.WaitOne(0));
 
 			Assert.True(done.WaitOne(30000));
 			Assert.Equal(CollectionType.Cities, loaded);
 			Assert.Equal(520, DataSetCollection.GetCitiesView().Count);
+
+			// The other collections load side by side.
+			CountdownEvent others = new CountdownEvent(3);
+			CollectionEventHandler signal = delegate(object sender, CollectionEventArgs e) { others.Signal(); };
+			DataSetCollection.AsyncLoadAllTimeZones(signal);
+			DataSetCollection.AsyncLoadAllCountries(signal);
+			DataSetCollection.AsyncLoadAllSettings(signal);
+			Assert.True(others.Wait(30000));
+			Assert.True(DataSetCollection.CityDataSetsLoaded());
+			Assert.Equal(90, DataSetCollection.GetTimeZonesView().Count);
 		}
 
 		[Fact]
@@ -102,6 +120,8 @@ namespace Elnedor.Tests
 
 			Assert.Equal(fromArrays, fromDataSets);
 			Assert.Contains("London|207|LHR", fromArrays);
+			Assert.Equal("389|992|58", string.Join("|", new Country("MK").InternationalDialCode,
+				new Country("TJ").InternationalDialCode, new Country("VE").InternationalDialCode));
 			Assert.Throws<Exception>(() => new City(9999));
 		}
 
@@ -159,6 +179,11 @@ namespace Elnedor.Tests
 			// Sydney's summer spans the new year.
 			Assert.True(sydney.TimeZone.IsDaylightSavingTime(new DateTime(2024, 1, 15)));
 			Assert.False(sydney.TimeZone.IsDaylightSavingTime(new DateTime(2024, 7, 15)));
+
+			// Switched to Hawaii, which has no summer time, once the data sets are loaded.
+			LoadCityData();
+			london.TimeZone.SetTimeZone(2);
+			Assert.Equal(TimeSpan.FromHours(-10), london.TimeZone.GetUtcOffset(new DateTime(2024, 7, 1, 12, 0, 0)));
 		}
 
 		[Fact]
@@ -232,6 +257,16 @@ namespace Elnedor.Tests
 			Assert.All(london.GetCitiesInSameCountry().Cast<DataRowView>(), r => Assert.Equal("UK", r["country"]));
 			Assert.All(london.GetCitiesInSameTimeZone().Cast<DataRowView>(), r => Assert.Equal(85, r["timeZone"]));
 			Assert.Contains(london.GetCitiesInSameCountry().Cast<DataRowView>(), r => (int)r["id"] == 61);
+
+			// The array view is its own enumerator: a second loop finds nothing until Reset.
+			NearbyCitiesView view = new NearbyCitiesView(london.Position, new Distance(50), new Distance(50));
+			int londons = 0, again = 0;
+			foreach (CityElement c in view)
+				if (c._id == LONDON) ++londons;
+			foreach (CityElement c in view)
+				++again;
+			Assert.Equal(1, londons);
+			Assert.Equal(0, again);
 		}
 
 		[Fact]

@@ -169,7 +169,7 @@ namespace Elnedor.Data
 				_currentItem++;
 				// Scanning stops at the end of the city array, and MoveNext keeps returning false
 				// after that until Reset is called.
-				if (_currentItem == ArrayCollection.GetCities().Length)
+				if (_currentItem >= ArrayCollection.GetCities().Length)
 					return false;
 			} while (!Compare(_currentItem));
 

@@ -102,7 +102,7 @@ namespace Elnedor.Data
 
 		public bool IsHomeCity(City city)
 		{
-			return city.Index == m_homeCity.Index;
+			return m_homeCity != null && city.Index == m_homeCity.Index;
 		}
 
 		public void AddCity(int cityID)

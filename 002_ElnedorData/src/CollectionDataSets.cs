@@ -13,8 +13,8 @@ namespace Elnedor.Data
 	abstract class CollectionWorkerBase
 	{
 		readonly CollectionType m_type;
-		protected bool m_done;
-		bool m_loading;
+		protected volatile bool m_done;
+		volatile bool m_loading;
 
 		public CollectionEventHandler Loaded;
 
@@ -77,8 +77,11 @@ namespace Elnedor.Data
 			string line;
 
 			// Adding the table to the shared DataSet throws if a table of that name already
-			// exists, so a second full load of the same worker needs ResetAllData first.
-			DataTable tab = DataSetCollection.AllData.Tables.Add(GetTableName());
+			// exists, so a second full load of the same worker needs ResetAllData first. Loaders
+			// on other threads add their tables one at a time.
+			DataTable tab;
+			lock (DataSetCollection.AllData.Tables)
+				tab = DataSetCollection.AllData.Tables.Add(GetTableName());
 			tab.MinimumCapacity = GetMinCapacity();
 			AddColumns(tab);
 
@@ -249,13 +252,14 @@ namespace Elnedor.Data
 			AddRowData(tab, line, "");
 		}
 		/// <summary>
-		/// Fields are matched by position and the extra ones on either side are ignored, so a
-		/// two-field line updates only the first two columns.
+		/// Fields are matched by position, so a two-field line updates only the first two columns;
+		/// the last column takes the rest of the line, commas included.
 		/// </summary>
 		public void UpdateRowData(DataRow row, string line)
 		{
-			string[] cols = line.Split(new char[] { ',' });
-			int ncols = cols.Length, ncols2 = row.ItemArray.GetLength(0);
+			int ncols2 = row.ItemArray.GetLength(0);
+			string[] cols = line.Split(new char[] { ',' }, ncols2);
+			int ncols = cols.Length;
 			for (int colI=0; colI<ncols2 && colI < ncols; ++colI)
 			{
 				// The type test uses the current cell value, so a cell holding DBNull falls
@@ -529,12 +533,8 @@ namespace Elnedor.Data
 	//
 	class SettingsWorker : CollectionWorkerBase
 	{
-		/// <summary>
-		/// This worker reports CollectionType.Countries in its Loaded event, so a handler cannot
-		/// tell a settings load from a countries load by type.
-		/// </summary>
 		public SettingsWorker() 
-			: base(CollectionType.Countries)
+			: base(CollectionType.Settings)
 		{}
 	
 		override protected string GetDataStreamPath()
@@ -565,15 +565,14 @@ namespace Elnedor.Data
 		}
 		override protected bool AddRowData(DataTable tab, string line, string seekIndex)
 		{
-			string[] arr = line.Split(new char[] { ',' });
+			string[] arr = line.Split(new char[] { ',' }, 2);
 			if (arr.Length > 0)
 			{
 				if (seekIndex != "" && seekIndex != arr[0]) return false;
 			}
 			else return false;
 
-			// Only the first two fields are kept, so a value with a comma keeps only the part
-			// before its first comma.
+			// The value is everything after the first comma, so a value with a comma is kept whole.
 			if (arr.Length >= 2)
 			{
 				tab.Rows.Add(new object[] { 
@@ -642,10 +641,10 @@ namespace Elnedor.Data
 		#region "AsyncLoadAll methods"
 
 		/// <summary>
-		/// t is a copy of the static field and the new thread is never stored back, so a second
-		/// call before the table exists starts a second loading thread.
+		/// The new thread is stored in the static field, so a second call before the table exists
+		/// starts no second loading thread.
 		/// </summary>
-		static void AsyncLoadAllDataItems(DataTable data, Thread t, CollectionWorkerBase worker, CollectionEventHandler doneproc)
+		static void AsyncLoadAllDataItems(DataTable data, ref Thread t, CollectionWorkerBase worker, CollectionEventHandler doneproc)
 		{
 			// The lock serialises only the check and start; the load itself runs unlocked on the
 			// new thread.
@@ -659,11 +658,11 @@ namespace Elnedor.Data
 				}
 			}
 		}
-		static bool LoadAllDataItems(Thread t, CollectionWorkerBase worker)
+		static bool LoadAllDataItems(ref Thread t, CollectionWorkerBase worker)
 		{
-			if (worker.IsLoading) return false;
+			// A started thread counts as loading even before it has set the worker's flag.
+			if (worker.IsLoading || (t != null && t.IsAlive)) return false;
 
-			// Clearing the parameter changes only the local copy, not the static thread field.
 			t = null;
 
 			if (worker.IsReady)
@@ -789,11 +788,11 @@ namespace Elnedor.Data
 		//
 		public static void AsyncLoadAllTimeZones(CollectionEventHandler doneproc)
 		{
-			AsyncLoadAllDataItems(Timezones, m_tzThread, m_tzWorker, doneproc);
+			AsyncLoadAllDataItems(Timezones, ref m_tzThread, m_tzWorker, doneproc);
 		}
 		public static DataTable LoadAllTimeZones()
 		{
-			if (LoadAllDataItems(m_tzThread, m_tzWorker))
+			if (LoadAllDataItems(ref m_tzThread, m_tzWorker))
 				return Timezones;
 			return null;
 		}
@@ -814,11 +813,11 @@ namespace Elnedor.Data
 		//
 		public static void AsyncLoadAllCities(CollectionEventHandler doneproc)
 		{
-			AsyncLoadAllDataItems(Cities, m_cityThread, m_cityWorker, doneproc);
+			AsyncLoadAllDataItems(Cities, ref m_cityThread, m_cityWorker, doneproc);
 		}
 		public static DataTable LoadAllCities()
 		{
-			if (LoadAllDataItems(m_cityThread, m_cityWorker))
+			if (LoadAllDataItems(ref m_cityThread, m_cityWorker))
 				return Cities;
 			return null;
 		}
@@ -839,11 +838,11 @@ namespace Elnedor.Data
 		//
 		public static void AsyncLoadAllCountries(CollectionEventHandler doneproc)
 		{
-			AsyncLoadAllDataItems(Countries, m_countryThread, m_countryWorker, doneproc);
+			AsyncLoadAllDataItems(Countries, ref m_countryThread, m_countryWorker, doneproc);
 		}
 		public static DataTable LoadAllCountries()
 		{
-			if (LoadAllDataItems(m_countryThread, m_countryWorker))
+			if (LoadAllDataItems(ref m_countryThread, m_countryWorker))
 				return Countries;
 			return null;
 		}
@@ -864,11 +863,11 @@ namespace Elnedor.Data
 		//
 		public static void AsyncLoadAllSettings(CollectionEventHandler doneproc)
 		{
-			AsyncLoadAllDataItems(Settings, m_settingsThread, m_settingsWorker, doneproc);
+			AsyncLoadAllDataItems(Settings, ref m_settingsThread, m_settingsWorker, doneproc);
 		}
 		public static DataTable LoadAllSettings()
 		{
-			if (LoadAllDataItems(m_settingsThread, m_settingsWorker))
+			if (LoadAllDataItems(ref m_settingsThread, m_settingsWorker))
 				return Settings;
 			return null;
 		}
@@ -899,8 +898,7 @@ namespace Elnedor.Data
 		}
 		public static void UpdateSetting(string name, string strValue)
 		{
-			// The line is built as name,value; a comma in the value moves the rest into a third
-			// field that UpdateRowData drops.
+			// The line is built as name,value; a comma in the value stays in the value.
 			UpdateDataItem(m_settingsWorker, name, name + "," + strValue);
 		}
 		public static void SaveAllSettings()

@@ -209,9 +209,7 @@ namespace Elnedor.Data
             arr[124] = new CountryElement("MC", "Monaco", 492, "377", "00", "0", 2);
             arr[125] = new CountryElement("MD", "Moldova", 498, "373", "8…10", "8", 2);
             arr[126] = new CountryElement("MG", "Madagascar", 450, "261", "00", "0", 2);
-            // Shares a dialling prefix with another row in this table, so reverse lookup by prefix
-            // can match more than one country.
-            arr[127] = new CountryElement("MK", "Macedonia", 807, "359", "00", "0", 2);
+            arr[127] = new CountryElement("MK", "Macedonia", 807, "389", "00", "0", 2);
             arr[128] = new CountryElement("ML", "Mali", 466, "223", "00", "0", 2);
             arr[129] = new CountryElement("MM", "Myanmar", 104, "95", "0", "", 2);
 
@@ -292,7 +290,7 @@ namespace Elnedor.Data
 
             arr[190] = new CountryElement("TG", "Togo", 768, "228", "00", "", 2);
             arr[191] = new CountryElement("TH", "Thailand", 764, "66", "001", "0", 1);
-            arr[192] = new CountryElement("TJ", "Tajikistan", 762, "7", "8…10", "8", 2);
+            arr[192] = new CountryElement("TJ", "Tajikistan", 762, "992", "8…10", "8", 2);
             arr[193] = new CountryElement("TM", "Turkmenistan", 795, "993", "8…10", "8", 2);
             arr[194] = new CountryElement("TN", "Tunisia", 788, "216", "00", "0", 2);
             arr[195] = new CountryElement("TO", "Tonga", 776, "676", "00", "", 1);
@@ -324,7 +322,7 @@ namespace Elnedor.Data
             arr[208] = new CountryElement("VA", "Holy See (Vatican City State)", 336, "39", "00", "", 2);
             arr[209] = new CountryElement("VC", "St. Vincent and Grenadines", 670, "1784", "011", "1", 1);
 
-            arr[210] = new CountryElement("VE", "Venezuela", 862, "582", "00", "0", 2);
+            arr[210] = new CountryElement("VE", "Venezuela", 862, "58", "00", "0", 2);
             arr[211] = new CountryElement("VG", "Virgin Islands (British)", 92, "1284", "011", "1", 1);
             arr[212] = new CountryElement("VI", "Virgin Islands (U.S.)", 850, "1340", "011", "1", 1);
             arr[213] = new CountryElement("VN", "Viet Nam", 704, "84", "00", "0", 2);

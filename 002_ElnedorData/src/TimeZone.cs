@@ -58,8 +58,10 @@ namespace Elnedor.Data
 					m_strDaylightName	= timezone["daylightName"].ToString();
 					m_iDaylightBias		= Convert.ToInt32(timezone["daylightBias"]);
 
-					// With no standard month, both transitions keep month 0, which means no
-					// daylight time.
+					// With no standard month, both transitions are left new with month 0, which
+					// means no daylight time.
+					m_iStandardDate		= new TransitionDate();
+					m_iDaylightDate		= new TransitionDate();
 					if (timezone["standardDateMonth"] != DBNull.Value)
 					{
 						m_iStandardDate.m_iMonth		= Convert.ToInt32(timezone["standardDateMonth"]);
