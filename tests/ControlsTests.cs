@@ -122,11 +122,14 @@ namespace Elnedor.Tests
 			{
 			}
 
-			public void PaintNow()
+			public Color PaintNow()
 			{
 				using (Bitmap surface = new Bitmap(Width, Height))
-				using (Graphics g = Graphics.FromImage(surface))
-					PaintMap(new PaintEventArgs(g, ClientRectangle));
+				{
+					using (Graphics g = Graphics.FromImage(surface))
+						PaintMap(new PaintEventArgs(g, ClientRectangle));
+					return surface.GetPixel(Width / 2, Height / 2);
+				}
 			}
 		}
 
@@ -148,6 +151,15 @@ namespace Elnedor.Tests
 				Assert.InRange(found.Latitude, london.Latitude - 1, london.Latitude + 1);
 				Assert.InRange(found.Longitude, london.Longitude - 1, london.Longitude + 1);
 			}
+
+			// At the image's own size and at half of it, the map is drawn and points map back.
+			map.MaintainAspectRatio = true;
+			map.Size = new Size(720, 360);
+			map.PaintNow();
+			Assert.Equal(london.Latitude, map.MapPointToPosition(map.Image.PositionToMapPoint(london)).Latitude, 0);
+			map.Image.Regenerate = true;
+			map.Size = new Size(360, 180);
+			Assert.Equal(PlainMap().GetPixel(0, 0).ToArgb(), map.PaintNow().ToArgb());
 		}
 
 		[Fact]
@@ -224,8 +236,46 @@ namespace Elnedor.Tests
 			ClickInfoButton(paris);
 			Assert.Equal(DataTests.PARIS, received.Index);
 
+			// A new layout puts the panels and the scroll bar back at the top together.
+			VScrollBar scroll = (VScrollBar)GetField(list, "_VScroll");
+			scroll.Value = 5;
+			list.Size = new Size(300, 32);
+			Assert.Equal(-((CityInfoPanel)panels[0]).Top, scroll.Value);
+
+			// A larger font lays the panels out again at their new height.
+			list.Font = new Font(list.Font.FontFamily, list.Font.Size * 2);
+			Assert.Equal(((CityInfoPanel)panels[0]).GetRequiredDimensions().Height, ((CityInfoPanel)panels[0]).Height);
+
 			list.Size = new Size(300, 400);
 			Assert.False(((VScrollBar)GetField(list, "_VScroll")).Enabled);
+		}
+
+		[Fact]
+		public void ToolbarClicksOnlyVisibleEnabledPushButtons()
+		{
+			ToolbarControl toolbar = new ToolbarControl();
+			toolbar.ImageList = null;
+			toolbar.ButtonSize = new Size(18, 18);
+			ToolbarButton first = new ToolbarButton();
+			ToolbarButton second = new ToolbarButton();
+			toolbar.Buttons.Add(first);
+			toolbar.Buttons.Add(second);
+			toolbar.Size = toolbar.RequiredSize;
+			ArrayList clicked = new ArrayList();
+			toolbar.ButtonClick += delegate(object sender, ToolbarButtonClickEventArgs e) { clicked.Add(e.Button); };
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
+			first.Enabled = false;
+			Call(toolbar, "OnMouseDown", click);
+			Call(toolbar, "OnMouseUp", click);
+			Assert.Empty(clicked);
+
+			// A hidden button takes no room, so the next one moves into its place.
+			first.Visible = false;
+			Assert.Equal(20, toolbar.RequiredSize.Width);
+			Call(toolbar, "OnMouseDown", click);
+			Call(toolbar, "OnMouseUp", click);
+			Assert.Equal(new object[] { second }, clicked.ToArray());
 		}
 
 		internal static void ClickInfoButton(CityInfoPanel panel)

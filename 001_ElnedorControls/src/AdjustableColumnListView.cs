@@ -90,8 +90,7 @@ namespace Elnedor.Controls
 			}
 			else
 			{
-				col.Width = 0;
-				this.Columns.Add(col);
+				this.Columns.Add(col.Text, 0, col.TextAlign);
 			}
 		}
 		public virtual void AddColumnToComtrol(string text, int width, System.Windows.Forms.HorizontalAlignment align, bool hidden)

@@ -361,8 +361,8 @@ namespace Elnedor.Controls
 
 			if (!IsHome)
 			{
-				string CurTimeOffset = m_cities.GetTimeOffsetFromHome(city, cities.HomeCity.TimeZone.ToLocalTime(UTCTime));
-				string OldTimeOffset = m_cities.GetTimeOffsetFromHome(city, cities.HomeCity.TimeZone.ToLocalTime(m_lastUpdateUTCTime));
+				string CurTimeOffset = m_cities.GetTimeOffsetFromHome(city, city.TimeZone.ToLocalTime(UTCTime));
+				string OldTimeOffset = m_cities.GetTimeOffsetFromHome(city, city.TimeZone.ToLocalTime(m_lastUpdateUTCTime));
 				if (CurTimeOffset != OldTimeOffset)
 					this.SetItemColumnText(ListItemIndex, (int)COLUMN_INDEXES.TIMEOFFSET, CurTimeOffset);
 			}

@@ -133,6 +133,7 @@ namespace Elnedor.Controls
 				// Maximum-LargeChange+1. This lets the bottom line scroll fully into view.
 				_VScroll.Maximum = ControlSize.Height * LineCount - ClientRect.Height + (_VScroll.LargeChange-1);
 				_VScroll.Show();
+				_VScroll.Value = 0;
 				_LastScrollPos = 0;
 			}
 			else
@@ -179,6 +180,7 @@ namespace Elnedor.Controls
 				{
 					panel.Font = value;
 				}
+				RedoLayout();
 			}
 		}
 

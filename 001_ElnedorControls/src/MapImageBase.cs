@@ -257,7 +257,11 @@ namespace Elnedor.Controls
 			if (UTCShadowTime != DateTime.MinValue)
 				DrawShadow(UTCShadowTime, DrawSurface);
 
-			if (_CityGroup == null) return;
+			if (_CityGroup == null)
+			{
+				DrawSurface.Dispose();
+				return;
+			}
 			
 			Pen outline = new Pen(_BorderColour);
 			
@@ -289,6 +293,7 @@ namespace Elnedor.Controls
 				CityBrush  = new SolidBrush(this._HomeColour);
 				DrawCity(_CityGroup.HomeCity, true, DrawSurface, CityBrush, outline);
 			}
+			DrawSurface.Dispose();
 		}
 
 		protected void DrawCity(City City, bool IsHome, Graphics DrawSurface, Brush CityBrush, Pen OutlinePen)

@@ -79,6 +79,8 @@ namespace Elnedor.Controls
 				// if the sizes match then draw directly
 				if (this.Size.Width == Image.Image.Width && this.Size.Height == Image.Image.Height)
 				{
+					m_offsetWidth = m_offsetHeight = 0;
+					m_xScale = m_yScale = 1.0;
 					e.Graphics.DrawImage(Image.Image, 0, 0);
 					return;
 				}
@@ -104,8 +106,9 @@ namespace Elnedor.Controls
 				
 				m_offsetWidth = 0;
 				m_offsetHeight = 0;
+				rcImage = new Rectangle(0, 0, sz2.Width, sz2.Height);
 				
-				// Only one of the two bars applies, because the fitted size matches the control on
+				// At most one of the two bars applies, because the fitted size matches the control on
 				// one axis. An odd remainder puts the extra pixel in the right or bottom bar.
 				if (sz2.Height < this.Size.Height)
 				{

@@ -171,9 +171,9 @@ namespace Elnedor.Controls
 			{ 
 				// Unless ButtonSize was set explicitly, buttons grow to the largest image plus a
 				// 2-pixel border; a 16x16 image on the default 0x0 size gives 18x18. Buttons never
-				// shrink here, and a null list is not handled.
+				// shrink here, and a null list clears the images.
 				_Images = value;
-				if (!_ButtonSizeOverridden)
+				if (!_ButtonSizeOverridden && _Images != null)
 				{
 					foreach (Image img in _Images.Images)
 					{
@@ -269,12 +269,13 @@ namespace Elnedor.Controls
 
 		}
 		/// <summary>
-		/// Separators draw nothing; only the gap they take up in the layout shows.
+		/// Separators draw nothing; only the gap they take up in the layout shows. Hidden buttons
+		/// draw nothing and take no room.
 		/// </summary>
 		private void DrawButton (int BtnIndex, Graphics g, bool Highlighted)
 		{
 			ToolbarButton Btn = Button (BtnIndex);
-			if (Btn.Style == ToolbarButton.ButtonStyle.Separator)
+			if (Btn.Style == ToolbarButton.ButtonStyle.Separator || !Btn.Visible)
 			{
 				return;
 			}
@@ -308,6 +309,10 @@ namespace Elnedor.Controls
 		}
 		private int GetButtonWidth (ToolbarButton Btn)
 		{
+			if (!Btn.Visible)
+			{
+				return 0;
+			}
 			if (Btn.Style == ToolbarButton.ButtonStyle.Separator)
 			{
 				return SEPARATOR_WIDTH;
@@ -350,8 +355,8 @@ namespace Elnedor.Controls
 				if (Idx >= 0)
 				{
 					ToolbarButton Btn = Button (Idx);
-					// Only push buttons react to the mouse; every other style ignores the press.
-					if (Btn.Style == ToolbarButton.ButtonStyle.PushButton)
+					// Only enabled push buttons react to the mouse; every other button ignores the press.
+					if (Btn.Style == ToolbarButton.ButtonStyle.PushButton && Btn.Enabled)
 					{
 						DrawButton (Idx, true);
 						_CapturedButton = Idx;
