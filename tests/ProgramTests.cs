@@ -357,9 +357,16 @@ namespace Elnedor.Tests
 			Assert.Equal("7:15 PM", planner.GetItemColumnText(tokyo, (int)CityGrid.COLUMN_INDEXES.TIME));
 			Assert.Equal("Wed", planner.GetItemColumnText(tokyo, (int)CityGrid.COLUMN_INDEXES.DAY));
 
+			// A new home keeps the slider's time and date, now read in the new home city.
+			SelectRow(Get<CityGrid>(form, "m_cityGrid"), 429);
+			Click(form, "menuMakeSelectedHome_Click");
+			Assert.Equal("10:15 AM", planner.GetItemColumnText(0, (int)CityGrid.COLUMN_INDEXES.TIME));
+			Assert.Equal("1:15 AM", planner.GetItemColumnText(ControlsTests.FindRow(planner, DataTests.LONDON), (int)CityGrid.COLUMN_INDEXES.TIME));
+			Assert.Equal("Time in Tokyo on " + new DateTime(2024, 1, 10).ToLongDateString(), Get<GroupBox>(form, "grpTime").Text);
+
 			Click(form, "btnNow_Click");
-			DateTime london = new City(DataTests.LONDON).TimeZone.ToLocalTime(TimeZoneBase.GetUTCNow());
-			Assert.Equal(london.Hour * 4 + london.Minute / 15, Get<TrackBar>(form, "trackHomeTime").Value);
+			DateTime tokyoNow = new City(429).TimeZone.ToLocalTime(TimeZoneBase.GetUTCNow());
+			Assert.Equal(tokyoNow.Hour * 4 + tokyoNow.Minute / 15, Get<TrackBar>(form, "trackHomeTime").Value);
 		}
 
 		[Fact]

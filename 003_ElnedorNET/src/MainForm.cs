@@ -853,10 +853,11 @@ namespace Elnedor.NET
          m_cityPlannerGrid.RebuildList();
          // The rebuilt grid has no selection, so the map's highlight is cleared to match.
          SelectCities();
-         // When no home city is set, the group box title stays unchanged.
+         // When no home city is set, the group box title and the planner time stay unchanged.
          if (Settings.Cities.HomeCity != null)
          {
-            this.grpTime.Text = "Time in " + Settings.Cities.HomeCity.DisplayName;
+            SetTrackerTitle();
+            UpdatePlannerDisplayFromTrackerValue(trackHomeTime.Value,false);
          }
       }
       #endregion
@@ -1489,9 +1490,9 @@ namespace Elnedor.NET
 
          //So we can convert the time into UTC time by referring to the home cities local time
          Elnedor.Data.TimeZone tzHomeCity = Settings.Cities.HomeCity.TimeZone;
-         // The offset is taken for the calendar date, not for selTime, so on a daylight-saving
-         // change day the offset is the one in effect at the start of that date.
-         TimeSpan utcOffset = tzHomeCity.GetUtcOffset(shownDate);
+         // The offset is taken for selTime itself, so on a daylight-saving change day the offset
+         // is the one in effect at that time of day.
+         TimeSpan utcOffset = tzHomeCity.GetUtcOffset(selTime);
          // Local home time minus the home offset gives UTC. Example: 09:30 at UTC+10 becomes 23:30
          // UTC on the previous day.
          this.m_cityPlannerGrid.DisplayUTCTime = selTime.Subtract(utcOffset);
